@@ -18,7 +18,7 @@ namespace ExemploSeletorLC
 
         public App()
         {
-            InitializeComponent();
+            // The Main generated from App.xaml calls InitializeComponent, which attaches Startup.
         }
 
         private async void Application_Startup(object sender, StartupEventArgs e)
