@@ -46,6 +46,11 @@ namespace ExemploSeletorLC.Configuracao
                 new ModeloApresentacaoBotaoInterativo(
                     new SynchronizedCommand(Descartar),
                     "voltar", "Voltar", "#000000", corFundoPrimaria, "#BFBFBF"));
+            // The save button finishes with Salvar, with the same colours.
+            BotoesDireitos.Add(
+                new ModeloApresentacaoBotaoInterativo(
+                    new SynchronizedCommand(Salvar),
+                    "salvar", "Salvar", "#000000", corFundoPrimaria, "#BFBFBF"));
 
             PresenterTitle = APRESENTADOR;
         }
@@ -160,13 +165,13 @@ namespace ExemploSeletorLC.Configuracao
         }
 
         /// <summary>
-        /// Fires when the right bar changes and reworks the left bar: buttons with a null Commando
-        /// are removed, then filler buttons are appended until the count reaches
+        /// Fires when the left bar changes and reworks it: buttons with a null Commando are
+        /// removed, then filler buttons are appended until the count reaches
         /// QuantidadeMaximaBotoes.
         /// </summary>
-        private void BotoesDireitos_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        private void BotoesEsquerdos_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
-            BotoesEsquerdos.CollectionChanged -= BotoesDireitos_CollectionChanged;
+            BotoesEsquerdos.CollectionChanged -= BotoesEsquerdos_CollectionChanged;
             for (int i = 0; i < BotoesEsquerdos.Count;)
                 if (BotoesEsquerdos[i].Commando == null)
                     BotoesEsquerdos.RemoveAt(i);
@@ -179,14 +184,14 @@ namespace ExemploSeletorLC.Configuracao
                 while (BotoesEsquerdos.Count < QuantidadeMaximaBotoes)
                     BotoesEsquerdos.Add(
                         new ModeloApresentacaoBotaoInterativoBiFasico());
-            BotoesEsquerdos.CollectionChanged += BotoesDireitos_CollectionChanged;
+            BotoesEsquerdos.CollectionChanged += BotoesEsquerdos_CollectionChanged;
         }
         /// <summary>
-        /// Fires when the left bar changes and reworks the right bar the same way, but fillers are
-        /// inserted at index 0 so real buttons end up on the right. With 1 real button and a
-        /// maximum of 4, three fillers go in front of it.
+        /// Fires when the right bar changes and reworks it the same way, but fillers are inserted
+        /// at index 0 so real buttons end up on the right. With 1 real button and a maximum of 4,
+        /// three fillers go in front of it.
         /// </summary>
-        private void BotoesEsquerdos_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        private void BotoesDireitos_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
             BotoesDireitos.CollectionChanged -= BotoesDireitos_CollectionChanged;
             for (int i = 0; i < BotoesDireitos.Count;)
