@@ -7,9 +7,9 @@ namespace ExemploSeletorLC.Apresentacao
     public partial class Apresentacao1 : UserControl
     {
         /// <summary>
-        /// Content view whose grid DataContext follows the assigned summary model.
+        /// Content view whose grid DataContext follows the assigned integer-valued content model.
         /// </summary>
-        public static readonly DependencyProperty ModeloApresentacaoConteudoPrincipal1Property = DependencyProperty.Register(nameof(ModeloApresentacaoConteudoPrincipal1), typeof(ModeloApresentacaoConteudoPrincipalResumo), typeof(Apresentacao1), new FrameworkPropertyMetadata(null, OnModeloApresentacaoChanged));
+        public static readonly DependencyProperty ModeloApresentacaoConteudoPrincipal1Property = DependencyProperty.Register(nameof(ModeloApresentacaoConteudoPrincipal1), typeof(ModeloApresentacaoConteudoPrincipal1), typeof(Apresentacao1), new FrameworkPropertyMetadata(null, OnModeloApresentacaoChanged));
         public Apresentacao1()
         {
             InitializeComponent();
@@ -19,14 +19,14 @@ namespace ExemploSeletorLC.Apresentacao
         /// The model is assigned after InitializeComponent so mainGrid exists when the change
         /// callback runs.
         /// </summary>
-        public Apresentacao1(ModeloApresentacaoConteudoPrincipalResumo modeloApresentacaoConteudoPrincipal)
+        public Apresentacao1(ModeloApresentacaoConteudoPrincipal1 modeloApresentacaoConteudoPrincipal)
         {
             InitializeComponent();
             ModeloApresentacaoConteudoPrincipal1 = modeloApresentacaoConteudoPrincipal;
         }
-        public ModeloApresentacaoConteudoPrincipalResumo ModeloApresentacaoConteudoPrincipal1
+        public ModeloApresentacaoConteudoPrincipal1 ModeloApresentacaoConteudoPrincipal1
         {
-            get => (ModeloApresentacaoConteudoPrincipalResumo)GetValue(ModeloApresentacaoConteudoPrincipal1Property);
+            get => (ModeloApresentacaoConteudoPrincipal1)GetValue(ModeloApresentacaoConteudoPrincipal1Property);
             set => SetValue(ModeloApresentacaoConteudoPrincipal1Property, value);
         }
 

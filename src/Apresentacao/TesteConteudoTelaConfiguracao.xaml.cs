@@ -14,12 +14,14 @@ namespace ExemploSeletorLC.Apresentacao
       InitializeComponent();
     }
 
+    /// <summary>
+    /// The property is set after InitializeComponent, so mainGrid already exists when the callback
+    /// runs.
+    /// </summary>
     public TesteConteudoTelaConfiguracao(IModeloApresentacaoConteudoTelaConfiguracao modeloApresentacaoPaginaTelaConfiguracao)
     {
-      // Assigned before InitializeComponent; because the property is a plain auto-property,
-      // mainGrid's DataContext is not set from it.
-      ModeloApresentacaoConteudoTelaConfiguracao = modeloApresentacaoPaginaTelaConfiguracao;
       InitializeComponent();
+      ModeloApresentacaoConteudoTelaConfiguracao = modeloApresentacaoPaginaTelaConfiguracao;
     }
 
     #endregion
@@ -27,15 +29,19 @@ namespace ExemploSeletorLC.Apresentacao
     #region dependency properties
 
     /// <summary>
-    /// Registered with Apresentacao1 as the owner type, so the callback's type check for
-    /// TesteConteudoTelaConfiguracao decides whether mainGrid's DataContext is updated.
+    /// Registered with a null default; the callback copies each new model onto mainGrid's
+    /// DataContext, so bindings inside the grid resolve against the model.
     /// </summary>
-    public static readonly DependencyProperty ModeloApresentacaoConteudoTelaConfiguracaoProperty = DependencyProperty.Register(nameof(ModeloApresentacaoConteudoTelaConfiguracao), typeof(IModeloApresentacaoConteudoTelaConfiguracao), typeof(Apresentacao1), new FrameworkPropertyMetadata(null, new PropertyChangedCallback(OnModeloApresentacaoChanged)));
+    public static readonly DependencyProperty ModeloApresentacaoConteudoTelaConfiguracaoProperty = DependencyProperty.Register(nameof(ModeloApresentacaoConteudoTelaConfiguracao), typeof(IModeloApresentacaoConteudoTelaConfiguracao), typeof(TesteConteudoTelaConfiguracao), new FrameworkPropertyMetadata(null, new PropertyChangedCallback(OnModeloApresentacaoChanged)));
 
     /// <summary>
     /// Modelo de apresentação do conteudo da tela de configuração
     /// </summary>
-    public IModeloApresentacaoConteudoTelaConfiguracao ModeloApresentacaoConteudoTelaConfiguracao { get; set; }
+    public IModeloApresentacaoConteudoTelaConfiguracao ModeloApresentacaoConteudoTelaConfiguracao
+    {
+      get => (IModeloApresentacaoConteudoTelaConfiguracao)GetValue(ModeloApresentacaoConteudoTelaConfiguracaoProperty);
+      set => SetValue(ModeloApresentacaoConteudoTelaConfiguracaoProperty, value);
+    }
 
     private static void OnModeloApresentacaoChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
     {

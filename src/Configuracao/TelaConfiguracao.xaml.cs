@@ -1,4 +1,4 @@
-using System.Drawing;
+using System.Windows.Media;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
@@ -19,8 +19,8 @@ namespace ExemploSeletorLC.Configuracao
         public static readonly DependencyProperty TituloProperty = DependencyProperty.Register(nameof(Titulo), typeof(string), typeof(TelaConfiguracao), new FrameworkPropertyMetadata(null, OnTituloChanged));
 
         /// <summary>
-        /// CorTitulo and the background properties use System.Drawing.Brush. They reach the model
-        /// as strings through Brush.ToString().
+        /// CorTitulo and the background properties are WPF brushes. They reach the model as
+        /// strings through Brush.ToString(), a solid brush's colour (#AARRGGBB).
         /// </summary>
         public static readonly DependencyProperty CorTituloProperty = DependencyProperty.Register(nameof(CorTitulo), typeof(Brush), typeof(TelaConfiguracao), new FrameworkPropertyMetadata(null, OnCorTituloChanged));
 

@@ -4,7 +4,11 @@ using System.Windows.Controls;
 
 namespace Verion.Presentation.View.Layout.Wpf.Controls
 {
-    public class GridView : ItemsControl
+    public partial class GridView : ItemsControl
     {
+        public GridView()
+        {
+            InitializeComponent();
+        }
     }
 }
