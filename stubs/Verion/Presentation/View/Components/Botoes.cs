@@ -35,6 +35,9 @@ namespace Verion.Presentation.View.Components
             CorFundo = corFundo;
         }
 
+        /// <summary>
+        /// Every button here is enabled; habilitado is taken as the callers pass it.
+        /// </summary>
         public ModeloApresentacaoBotaoInterativo(ICommand commando, string imagem, bool habilitado)
         {
             Commando = commando;
