@@ -41,10 +41,11 @@ namespace ExemploSeletorLC
                 var mainMenuResult = await lifecycle.RunAsync(new EntradaCicloDeVidaPainel(bus)).ConfigureAwait(false);
 
                 // Only Cancelar shuts the application down; any other result leaves it running
-                // after the lifecycle is disposed.
+                // after the lifecycle is disposed. This may run off the UI thread, so the shutdown
+                // goes through the application's dispatcher.
                 if (mainMenuResult.OpcaoSelecionada == OpcoesCicloDeVidaPainel.Cancelar)
                 {
-                    Application.Current.Shutdown();
+                    Application.Current.Dispatcher.Invoke(() => Application.Current.Shutdown());
                     return;
                 }
             }
