@@ -16,10 +16,9 @@ namespace ExemploSeletorLC.Configuracao
         public bool Inicializar { get; }
 
         /// <summary>
-        /// The operators call Equals on the left operand, so a null left side throws instead of
-        /// comparing.
+        /// Null-aware: two nulls are equal, and Equals handles a null right operand.
         /// </summary>
-        public static bool operator ==(EntradaTelaConfiguracao esquerda, EntradaTelaConfiguracao direita) => esquerda.Equals(direita);
+        public static bool operator ==(EntradaTelaConfiguracao esquerda, EntradaTelaConfiguracao direita) => esquerda is null ? direita is null : esquerda.Equals(direita);
         public static bool operator !=(EntradaTelaConfiguracao esquerda, EntradaTelaConfiguracao direita) => !(esquerda == direita);
         public override bool Equals(object obj)
         {

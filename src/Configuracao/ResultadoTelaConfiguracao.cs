@@ -15,9 +15,9 @@ namespace ExemploSeletorLC.Configuracao
         public OpcoesTelaConfiguracao OpcaoSelecionada { get; }
 
         /// <summary>
-        /// A null left operand throws here, because the operator calls Equals on it.
+        /// Null-aware: two nulls are equal, and Equals handles a null right operand.
         /// </summary>
-        public static bool operator ==(ResultadoTelaConfiguracao esquerda, ResultadoTelaConfiguracao direita) => esquerda.Equals(direita);
+        public static bool operator ==(ResultadoTelaConfiguracao esquerda, ResultadoTelaConfiguracao direita) => esquerda is null ? direita is null : esquerda.Equals(direita);
         public static bool operator !=(ResultadoTelaConfiguracao esquerda, ResultadoTelaConfiguracao direita) => !(esquerda == direita);
         public override bool Equals(object obj)
         {

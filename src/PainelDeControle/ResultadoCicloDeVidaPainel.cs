@@ -12,9 +12,9 @@ namespace ExemploSeletorLC.PainelDeControle
         public OpcoesCicloDeVidaPainel OpcaoSelecionada { get; }
 
         /// <summary>
-        /// A null left operand throws, unlike ResultadoSeletor's null-aware operator.
+        /// Null-aware, as ResultadoSeletor's: two nulls are equal, and null differs from any result.
         /// </summary>
-        public static bool operator ==(ResultadoCicloDeVidaPainel esquerda, ResultadoCicloDeVidaPainel direita) => esquerda.Equals(direita);
+        public static bool operator ==(ResultadoCicloDeVidaPainel esquerda, ResultadoCicloDeVidaPainel direita) => esquerda is null ? direita is null : esquerda.Equals(direita);
 
         public static bool operator !=(ResultadoCicloDeVidaPainel esquerda, ResultadoCicloDeVidaPainel direita) => !(esquerda == direita);
 
@@ -27,8 +27,8 @@ namespace ExemploSeletorLC.PainelDeControle
         }
         public bool Equals(ResultadoCicloDeVidaPainel outro)
         {
-            // Passing null throws here; only the option is compared.
-            return OpcaoSelecionada == outro.OpcaoSelecionada;
+            // Null is never equal; otherwise only the option is compared.
+            return outro is not null && OpcaoSelecionada == outro.OpcaoSelecionada;
         }
 
         public override int GetHashCode()

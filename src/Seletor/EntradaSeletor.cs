@@ -22,7 +22,7 @@ namespace ExemploSeletorLC.Seletor
         /// <summary>
         /// Verifica se duas instâncias de <see cref="EntradaSeletor"/> são o mesmo valor.
         /// </summary>
-        public static bool operator ==(EntradaSeletor esquerda, EntradaSeletor direita) => esquerda.Equals(direita);
+        public static bool operator ==(EntradaSeletor esquerda, EntradaSeletor direita) => esquerda is null ? direita is null : esquerda.Equals(direita);
 
         /// <summary>
         /// Verifica se duas instâncias de <see cref="EntradaSeletor"/> são diferentes.
@@ -48,8 +48,8 @@ namespace ExemploSeletorLC.Seletor
         /// <param name="outro">O objeto a ser verificado.</param>
         public bool Equals(EntradaSeletor outro)
         {
-            // Passing null here throws; equality rests only on Inicializar.
-            return Inicializar.Equals(outro.Inicializar);
+            // Null is never equal; otherwise equality rests only on Inicializar.
+            return outro is not null && Inicializar.Equals(outro.Inicializar);
         }
 
         /// <inheritdoc/>

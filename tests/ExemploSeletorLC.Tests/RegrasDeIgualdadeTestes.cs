@@ -12,7 +12,7 @@ namespace ExemploSeletorLC.Tests
     public class RegrasDeIgualdadeTestes
     {
         [Fact]
-        public void ResultadoSeletorComparaComNuloSemLancar()
+        public void OperadoresComparamComNuloSemLancar()
         {
             ResultadoSeletor nenhum = null;
 
@@ -21,6 +21,18 @@ namespace ExemploSeletorLC.Tests
             Assert.True(nenhum != new ResultadoSeletor(OpcoesSeletor.Voltar));
             Assert.True(new ResultadoSeletor(OpcoesSeletor.Voltar) == new ResultadoSeletor(OpcoesSeletor.Voltar));
             Assert.True(new ResultadoSeletor(OpcoesSeletor.Voltar) != new ResultadoSeletor(OpcoesSeletor.Configuracao));
+
+            EntradaSeletor entradaSeletor = null;
+            Assert.True(entradaSeletor == null);
+            Assert.True(new EntradaSeletor(true) != entradaSeletor);
+
+            ResultadoTelaConfiguracao resultadoTelaConfiguracao = null;
+            Assert.True(resultadoTelaConfiguracao == null);
+            Assert.True(resultadoTelaConfiguracao != new ResultadoTelaConfiguracao(OpcoesTelaConfiguracao.Salvar));
+
+            ResultadoCicloDeVidaPainel resultadoCicloDeVidaPainel = null;
+            Assert.True(resultadoCicloDeVidaPainel == null);
+            Assert.True(new ResultadoCicloDeVidaPainel(OpcoesCicloDeVidaPainel.Sair) != resultadoCicloDeVidaPainel);
         }
 
         public static TheoryData<object, object, object> Valores()
