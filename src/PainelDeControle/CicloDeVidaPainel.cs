@@ -45,7 +45,7 @@ namespace ExemploSeletorLC.PainelDeControle
 
         /// <summary>
         /// Loops until Cancelar or Sair is produced; each step returns the next state and whether
-        /// its page must be pushed anew.
+        /// its page must be initialized.
         /// </summary>
         public async Task<ResultadoCicloDeVidaPainel> RunAsync(EntradaCicloDeVidaPainel entrada, CancellationToken cancellationToken = default)
         {
@@ -100,7 +100,10 @@ namespace ExemploSeletorLC.PainelDeControle
             await ContextSwitcher.SwitchTo(contextoSincronizacao);
             ResultadoSeletor resultadoSeletor;
 
-            if (inicializar)
+            // A new page is pushed only when no selector page is current: after a save has popped
+            // back to one, that page is run again with EntradaSeletor(true), so the stack does not
+            // grow.
+            if (inicializar && !(controladorNavegacao.CurrentPresenter is Seletor.PaginaSeletor))
             {
                 // The selector model is created once and reused each time the page is pushed
                 // again.
@@ -115,7 +118,7 @@ namespace ExemploSeletorLC.PainelDeControle
                 }
             }
             else
-                resultadoSeletor = await ((Seletor.PaginaSeletor)controladorNavegacao.CurrentPresenter).RunAsync(new EntradaSeletor(false), contextoExecucaoApresentacao).ConfigureAwait(true);
+                resultadoSeletor = await ((Seletor.PaginaSeletor)controladorNavegacao.CurrentPresenter).RunAsync(new EntradaSeletor(inicializar), contextoExecucaoApresentacao).ConfigureAwait(true);
 
             if (resultadoSeletor == null)
                 throw new System.Exception("resultadoSeletor esta nulo");
@@ -182,7 +185,7 @@ namespace ExemploSeletorLC.PainelDeControle
                     if (controladorNavegacao.CurrentPresenter is TelaConfiguracao)
                         await controladorNavegacao.PopAsync().ConfigureAwait(true);
 
-                    // Saving reinitializes, pushing a new selector page with the reused model.
+                    // Saving reinitializes the selector page that the pop made current.
                     return new EstadoCicloDeVida(EstadoCicloDeVidaPainel.Seletor, true);
                 default:
                     throw new System.Exception("Erro em resultadoTelaConfiguracao.OpcaoSelecionada");
@@ -190,7 +193,7 @@ namespace ExemploSeletorLC.PainelDeControle
         }
 
         /// <summary>
-        /// Next state together with whether its page must be pushed anew.
+        /// Next state together with whether its page must be initialized.
         /// </summary>
         private struct EstadoCicloDeVida
         {
