@@ -68,7 +68,7 @@ namespace ExemploSeletorLC.ModeloApresentacao
 
 			this.BarraStatus = new ModeloApresentacaoBarraStatus(synchronizationContext, this.iconeBarraStatus, "Barra de Status", "#A3A3A3", "#323232", "#ED7D31");
 
-			this.botaoConfiguracao = new ModeloApresentacaoBotaoInterativoBiFasico(new SynchronizedCommand(ExibirCongiruracao), null, true)
+			this.botaoConfiguracao = new ModeloApresentacaoBotaoInterativoBiFasico(new SynchronizedCommand(ExibirConfiguracao), null, true)
 			{
 				Imagem = "configuracao",
 				Titulo = "Configuração"
@@ -135,7 +135,7 @@ namespace ExemploSeletorLC.ModeloApresentacao
 			// Opens on the configuration view so the On and Off buttons and the switchable items
 			// are ready before any run starts; OnRunStarting repeats this only when the input asks
 			// to initialize.
-			ExibirCongiruracao(this.botaoConfiguracao);
+			ExibirConfiguracao(this.botaoConfiguracao);
 		}
 
 		public SynchronizationContext SynchronizationContext { get; }
@@ -359,7 +359,7 @@ namespace ExemploSeletorLC.ModeloApresentacao
 		protected override void OnRunStarting(EntradaSeletor entrada)
 		{
 			if (entrada.Inicializar)
-				ExibirCongiruracao(this.botaoConfiguracao);
+				ExibirConfiguracao(this.botaoConfiguracao);
 
 			base.OnRunStarting(entrada);
 		}
@@ -398,7 +398,7 @@ namespace ExemploSeletorLC.ModeloApresentacao
 
 		#region Manipulando Barra de Grupos de Telas
 
-		protected void ExibirCongiruracao(Object parameter)
+		protected void ExibirConfiguracao(Object parameter)
 		{
 			// Any parameter that is not a two-phase button skips the button-bar update entirely
 			// but still replaces the main content, which is how the constructor call and a plain
