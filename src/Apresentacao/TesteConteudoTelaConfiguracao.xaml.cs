@@ -18,10 +18,10 @@ namespace ExemploSeletorLC.Apresentacao
     /// The property is set after InitializeComponent, so mainGrid already exists when the callback
     /// runs.
     /// </summary>
-    public TesteConteudoTelaConfiguracao(IModeloApresentacaoConteudoTelaConfiguracao modeloApresentacaoPaginaTelaConfiguracao)
+    public TesteConteudoTelaConfiguracao(IModeloApresentacaoConteudoTelaConfiguracao modeloApresentacaoConteudoTelaConfiguracao)
     {
       InitializeComponent();
-      ModeloApresentacaoConteudoTelaConfiguracao = modeloApresentacaoPaginaTelaConfiguracao;
+      ModeloApresentacaoConteudoTelaConfiguracao = modeloApresentacaoConteudoTelaConfiguracao;
     }
 
     #endregion
